@@ -1,0 +1,9 @@
+namespace Violet
+{
+    /// <summary>
+    /// Declares no members, so instances carry no state or behavior.
+    /// </summary>
+    public class EmptyMarker
+    {
+    }
+}
