@@ -4,7 +4,7 @@ using System.Windows.Controls;
 namespace WelcomeScreenDemo.View.Default
 {
     /// <summary>
-    /// mainview.xaml 的交互逻辑
+    /// MainView.xaml 的交互逻辑
     /// </summary>
     public partial class MainView : Window
     {

@@ -4,7 +4,7 @@ using System.Windows.Controls;
 namespace WelcomeScreenDemo.View.Default
 {
     /// <summary>
-    /// welcomeview.xaml 的交互逻辑
+    /// WelcomeView.xaml 的交互逻辑
     /// </summary>
     public partial class WelcomeView : Window
     {
